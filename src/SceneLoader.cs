@@ -53,9 +53,6 @@ public class SceneLoader : MonoBehaviour
 
     public void UnloadScenes(SceneField scene)
     {
-        for (var i = 0; i < scenes.Length; i++)
-        {
-            SceneManager.UnloadSceneAsync(scenes[i]);
-        }
+        SceneManager.UnloadSceneAsync(scene);
     }
 }
